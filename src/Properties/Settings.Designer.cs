@@ -12,5 +12,14 @@ namespace Cheerlights_Tray.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://api.thingspeak.com/channels/1417/field/1/last.txt")]
+        public string CheerlightsUrl {
+            get {
+                return ((string)(this["CheerlightsUrl"]));
+            }
+        }
     }
 }
