@@ -75,6 +75,7 @@ namespace Cheerlights_Tray
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Mono's component container leaves the tray icon alive, and then the program hangs on exit.
             notifyIcon.Dispose();
         }
 
